@@ -1,0 +1,7 @@
+public class GlobalConst
+{
+    /// <summary>
+    /// The channel sub-id, set by the game.
+    /// </summary>
+    public static int mCPSID = 0;
+}
