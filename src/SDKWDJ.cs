@@ -75,18 +75,17 @@ public class SDKWDJ : PlatformSDK
         return !res;
     }
 
-    /// <summary>
-    /// Makes no Java call and always returns true.
-    /// </summary>
     public bool OpenFloatIcon()
     {
         bool res = false;
+        InvokeJavaMethod(false, "openFloatIcon", null, out res);
         return !res;
     }
 
     public bool CloseFloatIcon()
     {
         bool res = false;
+        InvokeJavaMethod(false, "closeFloatIcon", null, out res);
         return !res;
     }
 }

@@ -5,6 +5,7 @@ using UnityEngine;
 /// </summary>
 public class SDKWDJManager : Controller {
     static SDKWDJManager m_Interface;
+    SDKWDJ m_SDK = new SDKWDJ();
 
     public static SDKWDJManager Singleton()
     {
@@ -25,28 +26,53 @@ public class SDKWDJManager : Controller {
     }
 	// Use this for initialization
 	void Start () {
+        if (Application.platform == RuntimePlatform.Android)
+        {
+            m_SDK.RegisterRevU3DMsgObjName(this.gameObject.name);
+
+            InitSDK();
+        }
 	}
 
     public void InitSDK()
     {
+        m_SDK.InitSDK(new SDKWDJInitInfo());
     }
 
     public void Login()
     {
+        if (Application.platform == RuntimePlatform.Android)
+        {
+            m_SDK.Login(null);
+        }
     }
 
     public void Logout()
     {
+        if (Application.platform == RuntimePlatform.Android)
+        {
+            m_SDK.Logout(null);
+        }
     }
 
     public void SetScreenOffTime(int SetScreenOffTime)
     {
+        if (Application.platform == RuntimePlatform.Android)
+        {
+            m_SDK.SetScreenOff(SetScreenOffTime);
+        }
     }
 
-    /// <summary>
-    /// Every entry point here has an empty body.
-    /// </summary>
     public void DoPay(string UserID, string BillNO, string ItemName, uint ProductID, int Price, string NotifyURI)
     {
+        SDKWDJPayInfo lPayInfo = new SDKWDJPayInfo();
+        lPayInfo.orderDesc = ItemName;
+        // Price is in yuan; the WDJ pay takes fen.
+        lPayInfo.moneyInFen = (long)Price * 100;
+        lPayInfo.outTradeNo = BillNO;
+
+        m_SDK.DoPay(lPayInfo);
+
+        Debug.Log(UserID + "|" + Price + "|" + ItemName + "|" + ProductID + "|" + BillNO);
     }
 }
