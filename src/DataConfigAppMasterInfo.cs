@@ -787,9 +787,7 @@ public class DataConfigAppMasterInfo
 
 		if (xe.HasAttribute("Tecncent_Share_Big_Pic_Quality"))
 		{
-			// float.Parse uses the current culture, so a decimal written with "." may fail to
-			// parse under a locale that uses "," as the separator.
-			this.Tecncent_Share_Big_Pic_Quality = float.Parse( xe.GetAttribute("Tecncent_Share_Big_Pic_Quality")); 
+			this.Tecncent_Share_Big_Pic_Quality = float.Parse( xe.GetAttribute("Tecncent_Share_Big_Pic_Quality"), System.Globalization.CultureInfo.InvariantCulture); 
 		}
 
 		if(xe.HasAttribute("EnableAutoChangeTencentPicRelateToNetwork"))

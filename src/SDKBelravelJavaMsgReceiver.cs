@@ -76,12 +76,12 @@ public class SDKBelravelJavaMsgReceiver : PlatformReveiceBase {
 	/// <param name="str">String.</param>
     void onLogout(string str)
     {
-        // Whatever the outcome, the flag is cleared and logout handling runs.
+        // Only a successful logout clears the flag and runs the logout handling.
         if (str.Equals("logout_success"))
         {
+            mLogined = false;
+            RequsetLogout();
         }
-        mLogined = false;
-        RequsetLogout();
     }
 	/// <summary>
 	/// Raises the requset logout event.

@@ -103,8 +103,11 @@ public class SDKWDJJavaMsgReceiver : PlatformReveiceBase {
 	/// <param name="str">String.</param>
     void onLogout(string str)
     {
+		// Only a successful logout clears the login flag and runs the logout handling.
 		if(str.Equals("logout_success"))
 		{
+			mLogined = false;
+			RequsetLogout();
 		}
 		else if(str.Equals("logout_fail"))
 		{
@@ -112,10 +115,6 @@ public class SDKWDJJavaMsgReceiver : PlatformReveiceBase {
 		else if(str.Equals("logout_cancel"))
 		{
 		}
-		// Every logout outcome, including fail and cancel, clears the login flag and runs the
-		// logout handling.
-		mLogined = false;
-		RequsetLogout();
     }
 	/// <summary>
 	/// Raises the requset logout event.

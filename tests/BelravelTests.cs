@@ -80,6 +80,7 @@ public class BelravelTests : SceneTest
         mReceiver.gameObject.SendMessage("onLogout", "logout_success");
         GlobalValueManager.mLoginType = 1;
         mReceiver.gameObject.SendMessage("onLogout", "logout_failed");
+        mReceiver.gameObject.SendMessage("onLogout", "logout_success");
 
         Assert.Equal(new[] { (GameEvent.UIEvent.EVENT_UI_SHOW_UI, (object)"UILoginBelravel") }, mEvents);
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 using Xunit;
 
@@ -35,6 +36,21 @@ public class ConfigTests
         Assert.Equal(300u, lInfo.PlatformID_QQ);
         Assert.Equal(108u, lInfo.PlatformID_TENCENT);
         Assert.Equal(35f, lInfo.Tecncent_Share_Big_Pic_Quality);
+    }
+
+    [Fact]
+    public void QualityReadsADotDecimalUnderACommaLocale()
+    {
+        CultureInfo lCulture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal(0.5f, Read("Tecncent_Share_Big_Pic_Quality='0.5'").Tecncent_Share_Big_Pic_Quality);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = lCulture;
+        }
     }
 
     [Fact]

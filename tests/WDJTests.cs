@@ -80,6 +80,7 @@ public class WDJTests : SceneTest
         mReceiver.gameObject.SendMessage("onLogout", "logout_success");
         GlobalValueManager.mLoginType = 1;
         mReceiver.gameObject.SendMessage("onLogout", "logout_cancel");
+        mReceiver.gameObject.SendMessage("onLogout", "logout_success");
         mReceiver.gameObject.SendMessage("onPay", "pay_success|o1");
         mReceiver.gameObject.SendMessage("onPay", "pay_failed|o1");
         mReceiver.gameObject.SendMessage("onPay", "pay_success");
