@@ -128,41 +128,40 @@ public class SDKBelravel : PlatformSDK
     /// </summary>
     public bool GetUserIsTourist()
     {
-        bool isTourist = false;
-        return InvokeJavaMethod<bool>(false, "getUserIsTourist", null, out isTourist);
+        bool res = false;
+        return InvokeJavaMethod<bool>(false, "getUserIsTourist", null, out res);
     }
     public override bool IsLogined()
     {
-        bool isLogin = false;
-        return InvokeJavaMethod<bool>(false, "isLogined", null, out isLogin);
+        bool res = false;
+        return InvokeJavaMethod<bool>(false, "isLogined", null, out res);
     }
     public bool IsAutoLogin()
     {
-        bool isAutoLogin = false;
-        return InvokeJavaMethod<bool>(false, "isAutoLogin", null, out isAutoLogin);
+        bool res = false;
+        return InvokeJavaMethod<bool>(false, "isAutoLogin", null, out res);
      }
     /// <summary>
     /// The out flag is ignored, so a failed call cannot be told apart from the value returned.
     /// </summary>
     public override string GetSessionID()
     {
-        bool isTourist = false;
-        string res = InvokeJavaMethod<string>(false, "getSessionId", null, out isTourist);
-        return res;
+        bool res = false;
+        return InvokeJavaMethod<string>(false, "getSessionId", null, out res);
     }
     /// <summary>
     /// Gives the Java value directly; the out flag is discarded.
     /// </summary>
     public long GetUid()
     {
-        bool isLongin = false;
-        return InvokeJavaMethod<long>(false, "getUid", null, out isLongin);
+        bool res = false;
+        return InvokeJavaMethod<long>(false, "getUid", null, out res);
     }
 
     public string GetAccount()
     {
-        bool isTourist = false;
-        return InvokeJavaMethod<string>(false, "getAccount", null, out isTourist);
+        bool res = false;
+        return InvokeJavaMethod<string>(false, "getAccount", null, out res);
     }
 
     public bool OpenFloatIcon()

@@ -45,7 +45,6 @@ public class SDKWDJ : PlatformSDK
 
 	public override bool InitSDK(SDKInitInfo initInfo)
 	{
-        SDKWDJInitInfo lWDJInitInfo = initInfo as SDKWDJInitInfo;
 		bool lRet = false;
 		
 		InvokeJavaMethod (false, "initSDK", null, out lRet);
