@@ -58,11 +58,11 @@ public class SDKVivoManager : Controller {
         }
     }
 
-    public void SetScreenOffTime(int SetScreenOffTime)
+    public void SetScreenOffTime(int time)
     {
         if (Application.platform == RuntimePlatform.Android)
         {
-            m_SDK.SetScreenOff(SetScreenOffTime);
+            m_SDK.SetScreenOff(time);
         }
     }
 
